@@ -13,15 +13,15 @@ namespace Jarvis___Assistent
     /// </summary>
     public partial class MainWindow : Window
     {
-        SpeechRecognitionEngine r = new SpeechRecognitionEngine();
-        SpeechSynthesizer s = new SpeechSynthesizer();
+        SpeechRecognitionEngine recognizer = new SpeechRecognitionEngine();
+        SpeechSynthesizer synthesizer = new SpeechSynthesizer();
         string[] commands = new string[] { "Siri", "starte cmd", "starte discord", "starte edge", "Siri, wer hat dich entwickelt", "Siri, beende dich" };
 
         public MainWindow()
         {
             InitializeComponent();
         }
-        private void R_SpeechRecognized(object sender, SpeechRecognizedEventArgs e)
+        private void Recognizer_SpeechRecognized(object sender, SpeechRecognizedEventArgs e)
         {
             string command = e.Result.Text;
             string message = "";
@@ -63,7 +63,7 @@ namespace Jarvis___Assistent
 
             if(message != "")
             {
-                s.SpeakAsync(message);
+                synthesizer.SpeakAsync(message);
             }
         }
 
@@ -77,14 +77,14 @@ namespace Jarvis___Assistent
 
             Grammar g = new Grammar(gBuilder);
 
-            r.LoadGrammar(g);
-            r.SetInputToDefaultAudioDevice();
+            recognizer.LoadGrammar(g);
+            recognizer.SetInputToDefaultAudioDevice();
 
-            r.SpeechRecognized += new EventHandler<SpeechRecognizedEventArgs>(R_SpeechRecognized);
+            recognizer.SpeechRecognized += new EventHandler<SpeechRecognizedEventArgs>(Recognizer_SpeechRecognized);
 
-            r.RecognizeAsync(RecognizeMode.Multiple);
+            recognizer.RecognizeAsync(RecognizeMode.Multiple);
 
-            s.SelectVoiceByHints(VoiceGender.Male, VoiceAge.Senior);
+            synthesizer.SelectVoiceByHints(VoiceGender.Male, VoiceAge.Senior);
 
             willkommen();
         }
@@ -93,7 +93,7 @@ namespace Jarvis___Assistent
         {
             string welcome = "Hallo " + Environment.UserName + ", ich bin dein persönlicher sprachassistent.";
 
-            s.SpeakAsync(welcome);
+            synthesizer.SpeakAsync(welcome);
         }
     }
 }
